@@ -1680,11 +1680,11 @@ namespace LinxCsApi
     /// marshalled as LPStr, an ANSI string. The wide-character flag travels by reference so the
     /// native side can report or take the encoding.
     /// </summary>
-    public static uint             LINX_AccessTableStringParam(uint _pChannelConnectionId, bool _SetValue_B, LINX_PARAMTABLEID _ParamTableId_E, LINX_PARAMID _ParamId_E, ref uint _pWideCharFlag_U32, out string _pValue_c, out string _pToString_c)
+    public static uint             LINX_AccessTableStringParam(uint _pChannelConnectionId, bool _SetValue_B, LINX_PARAMTABLEID _ParamTableId_E, LINX_PARAMID _ParamId_E, ref uint _pWideCharFlag_U32, ref string _pValue_c, out string _pToString_c)
     {
       uint                         l_ResCode;
       uint                         l_BufferSize = 4096;
-      StringBuilder                 l_Buffer = new StringBuilder((int)l_BufferSize, (int)l_BufferSize);
+      StringBuilder                 l_Buffer = new StringBuilder((int)l_BufferSize, (int)l_BufferSize).Append(_pValue_c);
       // This buffer must keep the same capacity as l_Buffer, because l_BufferSize describes both.
       StringBuilder                 l_BufferToString = new StringBuilder((int)l_BufferSize, (int)l_BufferSize);
 

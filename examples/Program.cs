@@ -1,0 +1,76 @@
+using System;
+using System.Text;
+using Linx = LinxCsApi.LinxCsApi;
+
+namespace Example
+{
+    /// <summary>
+    /// Uses each part as its callers would, on values made up here, and prints what comes back.
+    /// </summary>
+    internal static class Program
+    {
+        private static void Main()
+        {
+            Console.WriteLine("== 002 LinxCsApi");
+            LinxSection();
+        }
+
+        private static void LinxSection()
+        {
+            var id = new Linx.LINX_ID(0) { IdType_E = Linx.LINX_ID_TYPE.LINX_ID_TYPE_VAR, IdSize_U32 = 6, NumMachine_U32 = 2 };
+            Encoding.ASCII.GetBytes("GOAL01").CopyTo(id.pId_U8, 0);
+            var ip = new Linx.LINX_IPADDRESS(0) { pIpAddress_U8 = new byte[] { 127, 0, 0, 1 }, IpPort_U16 = 2020 };
+            var tc = new Linx.LINX_TIMECODE(0) { Hour_U8 = 14, Minute_U8 = 5, Second_U8 = 59, Frame_U8 = 24, Day_U8 = 13, Month_U8 = 12, Year_U16 = 2026 };
+            string text;
+            Print("LINX_IdToString", Linx.LINX_IdToString(ref id, out text), text);
+            Print("LINX_IpAdressToString", Linx.LINX_IpAdressToString(ref ip, out text), text);
+            Print("LINX_TimecodeToString", Linx.LINX_TimecodeToString(ref tc, true, true, false, out text), text);
+
+            uint connection = 0;
+            Print("LINX_IpConnect", Linx.LINX_IpConnect(ref ip, ref connection), "connection " + connection);
+
+            var table = Linx.LINX_PARAMTABLEID.LINX_PARAMTABLEID_DATABASE;
+            uint version = 7, wide = 0;
+            string name = "Replay camera 3";
+            Print("set integer", Linx.LINX_AccessTableIntegerParam(connection, true, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPVERSION, ref version, out text), text);
+            Print("set string", Linx.LINX_AccessTableStringParam(connection, true, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPNAME, ref wide, ref name, out text), text);
+            Print("set timecode", Linx.LINX_AccessTableTimeCodeParam(connection, true, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_IN, ref tc, out text), text);
+            Print("set clip id", Linx.LINX_AccessTableClipIdParam(connection, true, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPID, ref wide, ref id, out text), text);
+            version = 0;
+            name = null;
+            tc = new Linx.LINX_TIMECODE(0);
+            id = new Linx.LINX_ID(0);
+            Print("get integer", Linx.LINX_AccessTableIntegerParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPVERSION, ref version, out text), version + " / " + text);
+            Print("get string", Linx.LINX_AccessTableStringParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPNAME, ref wide, ref name, out text), name + " / " + text);
+            Print("get timecode", Linx.LINX_AccessTableTimeCodeParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_IN, ref tc, out text), text);
+            Print("get clip id", Linx.LINX_AccessTableClipIdParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPID, ref wide, ref id, out text), text);
+            Print("get never set", Linx.LINX_AccessTableIntegerParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_STATUS, ref version, out text), text);
+
+            uint count = Linx.LINX_SERVERCONFIGINFO_CONFIG_MAX;
+            var configs = new Linx.LINX_SERVERCONFIGINFO[count];
+            Print("LINX_GetListOfConfig", Linx.LINX_GetListOfConfig(connection, ref count, ref configs), count + " configurations");
+            for (int i = 0; i < count; i++)
+            {
+                Console.WriteLine("    {0} {1}", configs[i].ConfigId_U32, configs[i].pConfigName_c);
+            }
+            count = 4;
+            var servers = new Linx.LINX_SERVERINFO[count];
+            Print("LINX_DiscoverServer", Linx.LINX_DiscoverServer(ref count, ref servers), count + " servers");
+            for (int i = 0; i < count; i++)
+            {
+                Console.WriteLine("    {0} serial {1}", servers[i].pName_c, servers[i].SerialNumber_U32);
+            }
+
+            Print("LINX_KeepAlive", Linx.LINX_KeepAlive(connection), "open connection");
+            Print("LINX_IpDisconnect", Linx.LINX_IpDisconnect(connection), "connection " + connection);
+            Print("LINX_KeepAlive", Linx.LINX_KeepAlive(connection), "closed connection");
+            count = 1;
+            Print("LINX_GetListOfConfig", Linx.LINX_GetListOfConfig(connection, ref count, ref configs), "closed connection");
+        }
+
+        private static void Print(string call, uint resCode, string result)
+        {
+            Console.WriteLine("  {0,-24} rc=0x{1:X8}  {2}", call, resCode, result);
+        }
+    }
+}
