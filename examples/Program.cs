@@ -1,5 +1,16 @@
 using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
 using System.Text;
+using Advise.JobNotificationObserver;
+using ProjectBase.Tools.Logging;
+using torbetor.services.notification;
+using Zeroconf;
 using Linx = LinxCsApi.LinxCsApi;
 
 namespace Example
@@ -11,8 +22,70 @@ namespace Example
     {
         private static void Main()
         {
+            Console.WriteLine("== 001 AdviseJobNotificationObserver");
+            ObserverSection();
             Console.WriteLine("== 002 LinxCsApi");
             LinxSection();
+        }
+
+        /// <summary>
+        /// An http address on 127.0.0.1 at a port free now.
+        /// </summary>
+        private static Uri LocalAddress(string path)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return new Uri("http://127.0.0.1:" + port + "/" + path);
+        }
+
+        private static void ObserverSection()
+        {
+            var address = LocalAddress("JobNotificationObserver");
+            var server = JobNotificationObserverServer.CreateServer(new Logger(), new CultureInfo("fr-FR"), true, address);
+            var events = new BlockingCollection<string>();
+            server.JobNotified += (s, e) => Console.WriteLine("  JobNotified: job {0} from {1}, culture {2}", e.Args.AdviseJobId, s, CultureInfo.CurrentCulture.Name);
+            server.UnknownNotificationReceived += (s, e) => Console.WriteLine("  UnknownNotificationReceived: " + Text(e.Args.Entries));
+            server.ExceptionUnhandled += (s, e) => Console.WriteLine("  ExceptionUnhandled: " + e.Args.Message);
+            server.JobProcessorNotified += (s, e) => events.Add(string.Format("JobProcessorNotified from {0}: {1}", s, Text(e.Args.Entries)));
+            server.JobProcessorObserverExceptionUnhandled += (s, e) => events.Add(string.Format("JobProcessorObserverExceptionUnhandled: {0} ({1}, {2})", e.Exception.Message, e.Hostname, e.Type));
+            server.Start();
+            Console.WriteLine("  listening at " + address);
+
+            // A job processor calls the observer.
+            var processor = new ChannelFactory<INotificationObserver>(new BasicHttpBinding(), new EndpointAddress(address)).CreateChannel();
+            Console.WriteLine("  IsAlive: " + processor.IsAlive());
+            processor.Notify("JobStatus", "1001", "xt-processor", new[] { new Entry { Key = "AdviseJobId", Value = "1001" } });
+            processor.Notify("DiskStatus", "disk", "xt-processor", new[] { new Entry { Key = "FreeSpace", Value = "85%" } });
+            processor.Notify("JobStatus", "bad", "xt-processor", new[] { new Entry { Key = "AdviseJobId", Value = "not a number" } });
+
+            // A job processor registers with Bonjour, updates its TXT record, then leaves.
+            const string type = "_torbetor-xtajobs._tcp.";
+            var service = new Service { HostName = "xt-processor.local.", Type = type, TxtRecord = new Hashtable { { "ComputerName", "XTP-01" }, { "Version", Encoding.UTF8.GetBytes("1.0") } } };
+            Observer.Announce(service);
+            Console.WriteLine("  " + Next(events));
+            Observer.Announce(new Service { HostName = "xt-processor.local.", Type = type, TxtRecord = new Hashtable { { "Version", "1.1" } } });
+            Console.WriteLine("  " + Next(events));
+            Observer.Withdraw(service);
+            Console.WriteLine("  " + Next(events));
+            var broken = new Service { HostName = "broken.local.", Type = type, TxtRecord = new Hashtable { { "Version", 2 } } };
+            Observer.Announce(broken);
+            Console.WriteLine("  " + Next(events));
+            Observer.Withdraw(broken);
+            server.Stop();
+            Console.WriteLine("  stopped");
+        }
+
+        private static string Text(Entry[] entries)
+        {
+            return string.Join(", ", entries.Select(e => e.Key + "=" + e.Value));
+        }
+
+        private static string Next(BlockingCollection<string> events)
+        {
+            string text;
+            return events.TryTake(out text, 5000) ? text : "(no event)";
         }
 
         private static void LinxSection()
