@@ -7,9 +7,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using Advise.JobNotificationObserver;
 using ProjectBase.Tools.Logging;
 using torbetor.services.notification;
+using TransferService;
+using XTract.Model;
+using XTract.Model.XSquare;
 using Zeroconf;
 using Linx = LinxCsApi.LinxCsApi;
 
@@ -26,6 +30,8 @@ namespace Example
             ObserverSection();
             Console.WriteLine("== 002 LinxCsApi");
             LinxSection();
+            Console.WriteLine("== 003 XTractModel");
+            ModelSection();
         }
 
         /// <summary>
@@ -139,6 +145,83 @@ namespace Example
             Print("LINX_KeepAlive", Linx.LINX_KeepAlive(connection), "closed connection");
             count = 1;
             Print("LINX_GetListOfConfig", Linx.LINX_GetListOfConfig(connection, ref count, ref configs), "closed connection");
+        }
+
+        private static void ModelSection()
+        {
+            var jobs = XSquareJob.GetInstance();
+            var backup = jobs.MakeClipBackupJob("127.0.0.21", "127.0.0.22", "GOAL01/2", "/media/backup/goal.mov", "DNxHD 145 QTMov");
+            var clip = (SourceMediaClip)((MediaSources)backup.Source).Media[0];
+            var file = (DestFile)backup.Dests.Dest[0];
+            Console.WriteLine("  backup job: clip {0} ({1}) on {2}/{3} -> {4} / {5}, encoder {6}, metadata {7}, agent {8}",
+                clip.varId, clip.essence, clip.Server.GigE.IPAddress1, clip.Server.GigE.IPAddress2, file.path, file.filename,
+                ((FormatFileEncoderProfileId)file.Format).EVSEncoder, file.MetadataOutputFile.generation, ((JobInitiator)backup.Agents[0]).Name);
+            var wrapped = jobs.MakeClipBackupJob("127.0.0.21", "127.0.0.22", "GOAL01/2", "/media/backup/goal.mov", "QuickTime Movie");
+            Console.WriteLine("  wrapper QuickTime Movie: " + ((FormatFileWrapperProfileId)((DestFile)wrapped.Dests.Dest[0]).Format).EVSWrapper);
+            try
+            {
+                jobs.MakeClipBackupJob("127.0.0.21", "127.0.0.22", "GOAL01/2", "/media/backup/goal.mov", "No such format");
+            }
+            catch (ArgumentNullException e)
+            {
+                Console.WriteLine("  unknown format: ArgumentNullException " + e.ParamName);
+            }
+            var restore = jobs.MakeClipRestoreJob("127.0.0.21", "127.0.0.22", "/media/backup/goal.mov", "112A/02");
+            Console.WriteLine("  restore job: {0} -> clip {1}", ((SourceMediaFile)((MediaSources)restore.Source).Media[0]).location, ((DestClip)restore.Dests.Dest[0]).location);
+
+            // The transfer service's stand-in, and an observer of part 001 registered with it.
+            var service = new AdvISEService();
+            var host = service.Open(LocalAddress("AdvISE"));
+            var observerAddress = LocalAddress("JobNotificationObserver");
+            var observer = JobNotificationObserverServer.CreateServer(new Logger(), CultureInfo.InvariantCulture, false, observerAddress);
+            var notified = new BlockingCollection<string>();
+            observer.JobNotified += (s, e) => notified.Add("JobNotified: job " + e.Args.AdviseJobId);
+            observer.Start();
+            var client = new AdvISEServiceClient(new BasicHttpBinding(), host.Description.Endpoints[0].Address);
+            client.AddObserver(observerAddress.ToString(), Dns.GetHostName(), 60, 60);
+            long jobId = client.Transfer(backup, Guid.Empty);
+            Console.WriteLine("  Transfer: job " + jobId);
+            Console.WriteLine("  " + Next(notified));
+            Console.WriteLine("  Cancel: job " + client.Cancel(jobs.MakeCancelJob(jobId)));
+            try
+            {
+                client.Cancel(jobs.MakeCancelJob(999));
+            }
+            catch (FaultException e)
+            {
+                Console.WriteLine("  Cancel of job 999: FaultException " + e.Message);
+            }
+            client.Abort();
+            observer.Stop();
+            host.Close();
+
+            var ip = new Linx.LINX_IPADDRESS(0) { pIpAddress_U8 = new byte[] { 127, 0, 0, 1 } };
+            uint connection = 0;
+            Linx.LINX_IpConnect(ref ip, ref connection);
+            var errors = new BlockingCollection<uint>();
+            var keepAlive = new CKeepALive(connection) { m_FctCallBackErrorOnConnection = rc => errors.Add(rc) };
+            Thread.Sleep(2500);
+            Console.WriteLine("  CKeepALive on connection {0}: {1} keep-alives", connection, keepAlive.KeepAliveCount);
+            Linx.LINX_IpDisconnect(connection);
+            uint error;
+            errors.TryTake(out error, 5000);
+            Console.WriteLine("  after LINX_IpDisconnect: error callback rc=0x{0:X8}", error);
+            Thread.Sleep(100);
+
+            Log.CLog.AddException("example: an exception line");
+            Console.WriteLine("  log file " + Log.CLog.FileName + ", last lines:");
+            foreach (var line in System.IO.File.ReadAllLines(Log.CLog.FileName).Reverse().Take(4).Reverse())
+            {
+                Console.WriteLine("    " + line);
+            }
+
+            var api = new Api.Clip();
+            foreach (BackupStatus status in System.Enum.GetValues(typeof(BackupStatus)))
+            {
+                var entry = new CBackupClip(ref api, status, 1);
+                Console.WriteLine("  CBackupClip {0}: waiting {1}, processing {2}, finished {3}, error {4}",
+                    entry.getStrSts(), entry.IsWaiting(), entry.IsProcessing(), entry.IsFinished(), entry.IsError());
+            }
         }
 
         private static void Print(string call, uint resCode, string result)

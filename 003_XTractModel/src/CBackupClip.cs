@@ -2,7 +2,6 @@ namespace XTract.Model
 {
     using System;
     using Api;
-    using EDCam2.Lib.Support;
 
     /// <summary>
     /// One backup queue entry. Fields are public and unguarded, so any holder can change the state

@@ -219,4 +219,20 @@ namespace XTract.Model.XSquare {
         [System.Xml.Serialization.XmlEnumAttribute("1")]
         Item1,
     }
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.torbetor.tv/XMLSchema/AdvISE/")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34209")]
+    public enum Essence {
+        
+        Intra,
+    }
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.torbetor.tv/XMLSchema/AdvISE/")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34209")]
+    public enum ActivationMode {
+        
+        Activate,
+    }
 }

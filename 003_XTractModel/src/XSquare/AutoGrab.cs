@@ -1,0 +1,17 @@
+namespace XTract.Model.XSquare
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://www.torbetor.tv/XMLSchema/AdvISE/")]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34209")]
+    public class AutoGrab
+    {
+    }
+}

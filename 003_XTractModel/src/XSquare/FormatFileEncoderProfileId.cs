@@ -1,0 +1,32 @@
+namespace XTract.Model.XSquare
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://www.torbetor.tv/XMLSchema/AdvISE/")]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34209")]
+    public class FormatFileEncoderProfileId : FormatFile
+    {
+        private Guid eVSEncoderField;
+
+        [XmlAttributeAttribute()]
+        public Guid EVSEncoder
+        {
+            get
+            {
+                return this.eVSEncoderField;
+            }
+            set
+            {
+                this.eVSEncoderField = value;
+                this.RaisePropertyChanged("EVSEncoder");
+            }
+        }
+    }
+}
