@@ -1677,8 +1677,9 @@ namespace LinxCsApi
     /// <summary>
     /// The value and its text form use two separate 4096-character buffers. Only one capacity
     /// variable is sent, so the native side applies the same limit to both. The value buffer is
-    /// marshalled as LPStr, an ANSI string. The wide-character flag travels by reference so the
-    /// native side can report or take the encoding.
+    /// marshalled as LPStr, an ANSI string; on a set it carries _pValue_c in, on a get the value
+    /// comes back through it. The wide-character flag travels by reference so the native side can
+    /// report or take the encoding.
     /// </summary>
     public static uint             LINX_AccessTableStringParam(uint _pChannelConnectionId, bool _SetValue_B, LINX_PARAMTABLEID _ParamTableId_E, LINX_PARAMID _ParamId_E, ref uint _pWideCharFlag_U32, ref string _pValue_c, out string _pToString_c)
     {

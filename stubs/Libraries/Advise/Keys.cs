@@ -19,12 +19,10 @@ namespace Advise.JobNotification
         ServiceRemoved,
     }
 
+    /// <summary>
+    /// The states of a job; the parts name none of them.
+    /// </summary>
     public enum EState
     {
-        Unknown,
-        Running,
-        Finished,
-        Failed,
-        Cancelled,
     }
 }
