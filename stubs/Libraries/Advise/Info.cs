@@ -15,10 +15,7 @@ namespace Advise.JobNotification
         protected Info(Entry[] entries, Logger logger)
         {
             _entries = new List<Entry>(entries ?? new Entry[0]);
-            Logger = logger;
         }
-
-        protected Logger Logger { get; private set; }
 
         public Entry[] Entries
         {
