@@ -123,7 +123,8 @@ namespace Example
             Print("get string", Linx.LINX_AccessTableStringParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPNAME, ref wide, ref name, out text), name + " / " + text);
             Print("get timecode", Linx.LINX_AccessTableTimeCodeParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_IN, ref tc, out text), text);
             Print("get clip id", Linx.LINX_AccessTableClipIdParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_CLIPID, ref wide, ref id, out text), text);
-            Print("get never set", Linx.LINX_AccessTableIntegerParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_STATUS, ref version, out text), text);
+            uint notSet = Linx.LINX_AccessTableIntegerParam(connection, false, table, Linx.LINX_PARAMID.LINX_PARAMID_CLIP_STATUS, ref version, out text);
+            Print("get never set", notSet, Linx.LINX_GetResCodeString(notSet));
 
             uint count = Linx.LINX_SERVERCONFIGINFO_CONFIG_MAX;
             var configs = new Linx.LINX_SERVERCONFIGINFO[count];

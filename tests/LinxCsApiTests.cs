@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
 using Linx = LinxCsApi.LinxCsApi;
@@ -130,6 +131,18 @@ namespace Tests
             Assert.Equal(Linx.BOFERR_NO_ERROR, Linx.LINX_IpDisconnect(l_Connection));
             Assert.Equal(Linx.BOFERR_INVALID_HANDLE_VALUE, Linx.LINX_KeepAlive(l_Connection));
             Assert.Equal(Linx.BOFERR_INVALID_HANDLE_VALUE, Linx.LINX_IpDisconnect(l_Connection));
+        }
+
+        [Fact]
+        public void PlaylistParametersMarshalAndResultCodesReadAsText()
+        {
+            // The spare arrays of the playlist parameters cross as fixed arrays of 16 values.
+            Assert.Equal(4 + 32 + 76 + 1 + 25 + 64, Marshal.SizeOf(new Linx.LINX_PLAYLISTOPENPARAM(0)));
+            Assert.Equal(76 + 4 + 25 + 64, Marshal.SizeOf(new Linx.LINX_PLAYLISTPRELOADPARAM(0)));
+
+            // The text is the library's own and stays valid for every call.
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("BOFERR_NOT_FOUND", Linx.LINX_GetResCodeString(Linx.BOFERR_NOT_FOUND));
         }
     }
 }

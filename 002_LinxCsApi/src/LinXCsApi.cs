@@ -423,6 +423,7 @@ namespace LinxCsApi
       public LINX_ID                        VarId_X;
       public byte                           RegenMode_U8;
       public LINX_TIMECODE                  TcRegen_X;
+      [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
       public uint[]                         pSpare_U32;
     
       /// <summary>
@@ -447,6 +448,7 @@ namespace LinxCsApi
       public LINX_ID        PlaylistId_X;
       public uint	        PreloadPlaylistElement_U32;
       public LINX_TIMECODE  Tc_X;
+      [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
       public uint[]         pSpare_U32;
 
       public LINX_PLAYLISTPRELOADPARAM(int _NotUsed_i)
@@ -2111,7 +2113,15 @@ namespace LinxCsApi
     public static extern uint   LINX_ARCHIVE_SetLogFile(string _pFile_c);
 
     [DllImport("LinxApi.Dll", EntryPoint = "LINX_GetResCodeString")]
-    public static extern string LINX_GetResCodeString(uint _ResCode_U32);
+    static extern IntPtr        LINX_GetResCodeStringPointer(uint _ResCode_U32);
+
+    /// <summary>
+    /// The text belongs to the native library, so it is copied and never freed here.
+    /// </summary>
+    public static string        LINX_GetResCodeString(uint _ResCode_U32)
+    {
+      return (Marshal.PtrToStringAnsi(LINX_GetResCodeStringPointer(_ResCode_U32)));
+    }
 
     public LinxCsApi()
     {

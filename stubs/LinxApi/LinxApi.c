@@ -383,3 +383,19 @@ uint32_t LINX_KeepAlive(uint32_t _ppConnectionId)
   pthread_mutex_unlock(&S_Lock);
   return l_Rts_U32;
 }
+
+/* Static text for the result codes that this stand-in returns; the caller must not free it. */
+const char *LINX_GetResCodeString(uint32_t _ResCode_U32)
+{
+  switch (_ResCode_U32)
+  {
+    case BOFERR_NO_ERROR:             return "BOFERR_NO_ERROR";
+    case BOFERR_INVALID_HANDLE_VALUE: return "BOFERR_INVALID_HANDLE_VALUE";
+    case BOFERR_NOT_ENOUGH_RESOURCE:  return "BOFERR_NOT_ENOUGH_RESOURCE";
+    case BOFERR_INVALID_PARAM:        return "BOFERR_INVALID_PARAM";
+    case BOFERR_BUFFER_TOO_SMALL:     return "BOFERR_BUFFER_TOO_SMALL";
+    case BOFERR_NOT_FOUND:            return "BOFERR_NOT_FOUND";
+    case BOFERR_BAD_TYPE:             return "BOFERR_BAD_TYPE";
+    default:                          return "Unknown result code";
+  }
+}
