@@ -40,10 +40,9 @@ namespace Advise.JobNotificationObserver
         {
 			try
 			{
-				Entry[] info = _Info;
-				if (Info.IsType(info, typeof(EJobKey)))
+				if (Info.IsType(_Info, typeof(EJobKey)))
 				{
-					var jobInfo = new JobInfo(info, _logger);
+					var jobInfo = new JobInfo(_Info, _logger);
 					_logger.LogDebug("[JobNotificationObserverService.Notify] Job id : " + jobInfo.AdviseJobId + " Key : " + _Key);
 					try
 					{
@@ -69,7 +68,7 @@ namespace Advise.JobNotificationObserver
 				{
 				    if (UnknownNotificationReceived != null)
 				    {
-				        UnknownNotificationReceived(_Sender, new EventArgs<DictionaryInfo>(new DictionaryInfo(info, _logger)));
+				        UnknownNotificationReceived(_Sender, new EventArgs<DictionaryInfo>(new DictionaryInfo(_Info, _logger)));
 				    }
 				}
 			}

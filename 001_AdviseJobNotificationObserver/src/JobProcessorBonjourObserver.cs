@@ -56,13 +56,13 @@ namespace Advise.JobNotificationObserver
         {
             // The predicate accepts every TXT record, so each TXT update re-raises ServiceFound
             // through the same handler used for discovery.
-            var dicPredi = new Observer.PredicateHandler {Predicate = record => true, Handler = observer_TXTUpdated};
+            var txtRecordPredicate = new Observer.PredicateHandler {Predicate = record => true, Handler = observer_TXTUpdated};
 
             _observer.DidFindService += observer_TXTUpdated;
             _observer.DidRemoveService += _observer_DidRemoveService;
             // An empty domain string is passed; only services of the type given to the constructor
             // are watched.
-            _observer.Observe(String.Empty, _type, new[] {dicPredi});
+            _observer.Observe(String.Empty, _type, new[] {txtRecordPredicate});
         }
 
         private readonly object _obsLock = new object();
@@ -83,7 +83,7 @@ namespace Advise.JobNotificationObserver
                 if (_event == null)
                     return;
 
-                var m = new Dictionary<String, String>();
+                var records = new Dictionary<String, String>();
 
                 // A service with no TXT records raises no event at all, not even one with an empty
                 // dictionary.
@@ -100,10 +100,9 @@ namespace Advise.JobNotificationObserver
                     else
                     {
                         var buffer = (byte[]) pair.Value;
-                        var encoding = Encoding.UTF8;
                         try
                         {
-                            s = encoding.GetString(buffer);
+                            s = Encoding.UTF8.GetString(buffer);
                         }
                         catch (Exception exc)
                         {
@@ -113,10 +112,10 @@ namespace Advise.JobNotificationObserver
                         }
                     }
                     // Add throws on a duplicate key.
-                    m.Add(pair.Key.ToString(), s);
+                    records.Add(pair.Key.ToString(), s);
                 }
                 // Strips ".local." from the host, e.g. "printer1.local." becomes "printer1".
-                _event(this, new BonjourEventArgs(srv.HostName.Replace(".local.", string.Empty), srv.Type, null, m));
+                _event(this, new BonjourEventArgs(srv.HostName.Replace(".local.", string.Empty), srv.Type, null, records));
             }
         }
 
