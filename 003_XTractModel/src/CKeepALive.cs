@@ -45,7 +45,7 @@ namespace XTract.Model
                     if (mpConnectionId != 0)
                     {
                         uint rc = LinxCsApi.LinxCsApi.LINX_KeepAlive(mpConnectionId);
-                        if (rc == 0)
+                        if (rc == LinxCsApi.LinxCsApi.BOFERR_NO_ERROR)
                         {
                             KeepAliveCount++;
                         }

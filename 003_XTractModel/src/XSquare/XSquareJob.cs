@@ -282,18 +282,18 @@ namespace XTract.Model.XSquare
 
         /// <summary>
         /// Builds a new Server for each call, with the two given GigE addresses and fixed login
-        /// values. Neither address is validated. The port literal 0x15 is 21 in decimal.
+        /// values. Neither address is validated.
         /// </summary>
         public Server CreateServer(string _Gbe1_O, string _Gbe2_O)
         {
-            Server original = new Server();
-            original.GigE = new GigE();
-            original.GigE.IPAddress1 = _Gbe1_O;
-            original.GigE.IPAddress2 = _Gbe2_O;
-            original.GigE.login = "evs";
-            original.GigE.password = "PASSWORD_PLACEHOLDER";
-            original.GigE.port = 0x15;
-            return original;
+            Server lServer_O = new Server();
+            lServer_O.GigE = new GigE();
+            lServer_O.GigE.IPAddress1 = _Gbe1_O;
+            lServer_O.GigE.IPAddress2 = _Gbe2_O;
+            lServer_O.GigE.login = "evs";
+            lServer_O.GigE.password = "PASSWORD_PLACEHOLDER";
+            lServer_O.GigE.port = 21;
+            return lServer_O;
         }
 
         /// <summary>
@@ -429,15 +429,14 @@ namespace XTract.Model.XSquare
         {
             TransferJob lJob_O = new TransferJob();
             Server lServer_O = this.CreateServer(_Gbe1_O, _Gbe2_O);
-            SourceMediaFile lSourceClip_O = this.CreateSourceVideoFile(_sourcePath);
+            SourceMediaFile lSourceFile_O = this.CreateSourceVideoFile(_sourcePath);
             MediaSources lSources_O = new MediaSources();
-            string lLsmName_O = _Destination_O;
-            DestClip lDestFile_O = this.CreateRestoredDestClip(lServer_O, lLsmName_O);
-            lSources_O.Media = new SourceMediaAbstract[] { lSourceClip_O };
+            DestClip lDestClip_O = this.CreateRestoredDestClip(lServer_O, _Destination_O);
+            lSources_O.Media = new SourceMediaAbstract[] { lSourceFile_O };
             lJob_O.Agents = new Agent[] { this.mAgent_O };
             lJob_O.Source = lSources_O;
             lJob_O.Dests = new Dests();
-            lJob_O.Dests.Dest = new Dest[] { lDestFile_O };
+            lJob_O.Dests.Dest = new Dest[] { lDestClip_O };
             // Local time, the same as for backup jobs.
             lJob_O.CreationDateTime = DateTime.Now;
             return lJob_O;

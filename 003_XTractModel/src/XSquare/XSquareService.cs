@@ -3,5 +3,5 @@ namespace XTract.Model.XSquare
     /// <summary>
     /// Callback for job state notifications; receives the new state and the job id.
     /// </summary>
-    public delegate bool OnXSquareEventdelegate(Advise.JobNotification.EState theState, long jodId);
+    public delegate bool OnXSquareEventdelegate(Advise.JobNotification.EState theState, long jobId);
 }
