@@ -26,11 +26,11 @@ namespace Example
     {
         private static void Main()
         {
-            Console.WriteLine("== 001 AdviseJobNotificationObserver");
+            Console.WriteLine("== Advise.JobNotificationObserver");
             ObserverSection();
-            Console.WriteLine("== 002 LinxCsApi");
+            Console.WriteLine("== LinxCsApi");
             LinxSection();
-            Console.WriteLine("== 003 XTractModel");
+            Console.WriteLine("== XTract.Model");
             ModelSection();
         }
 
@@ -170,7 +170,7 @@ namespace Example
             var restore = jobs.MakeClipRestoreJob("127.0.0.21", "127.0.0.22", "/media/backup/goal.mov", "112A/02");
             Console.WriteLine("  restore job: {0} -> clip {1}", ((SourceMediaFile)((MediaSources)restore.Source).Media[0]).location, ((DestClip)restore.Dests.Dest[0]).location);
 
-            // The transfer service's stand-in, and an observer of part 001 registered with it.
+            // The transfer service's stand-in, and a JobNotificationObserverServer registered with it.
             var service = new AdvISEService();
             var host = service.Open(LocalAddress("AdvISE"));
             var observerAddress = LocalAddress("JobNotificationObserver");
